@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// Enemy projectile moving along its local right axis.
+/// </summary>
+public class dardo : MonoBehaviour
+{
+    public float speed;
+    
+    public float contadorDeTempo;
+    public float tempoDeDestruir;
+    
+    public GameObject vidaEnemy;
+    public GameObject corpoEnemy;
+    
+    // Start is called before the first frame update
+    void Start()
+    {
+        contadorDeTempo = tempoDeDestruir;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        transform.Translate(Vector3.right * speed * Time.deltaTime);
+        
+        contadorDeTempo -= Time.deltaTime;
+        
+        // The lifetime timer only restarts; the dart is destroyed only on hitting an enemy.
+        if(contadorDeTempo <= 0){
+            contadorDeTempo = tempoDeDestruir;
+            
+        }   
+    }
+    
+    private void OnTriggerEnter2D(Collider2D colisor){
+    
+        if(colisor.gameObject.tag == "inimigo"){   
+            // Damage goes to the assigned corpoEnemy, not to the object that was hit.
+            corpoEnemy.GetComponent<Inimigo>().qntVidaInimgo -= 0.1f;
+            Destroy(gameObject);
+        }   
+    }
+}
