@@ -71,8 +71,7 @@ public class AtacarAtirando : MonoBehaviour {
 				contadorDeTempo = 0;
 				
 				
-				// The left bullet takes its rotation from the right-hand spawn point.
-				Instantiate (bulletE, PosicaoTiroE.transform.position, PosicaoTiroD.transform.rotation);
+				Instantiate (bulletE, PosicaoTiroE.transform.position, PosicaoTiroE.transform.rotation);
 				
 			}
 		}

@@ -21,10 +21,7 @@ public class Bt : MonoBehaviour {
 	public bool mouseEmcima;
 	public bool mouseClicado;
 	
-	/// <summary>
-	/// Spelled Star, so Unity never calls it as Start; the fields keep their inspector values.
-	/// </summary>
-	void Star() {
+	void Start() {
 
 		GetComponent<SpriteRenderer> ().sprite = fora;
 

@@ -14,10 +14,7 @@ public class bt_informacao : MonoBehaviour {
     public int tela;
 	
 
-	/// <summary>
-	/// Spelled Star, so Unity never calls it as Start.
-	/// </summary>
-	void Star()
+	void Start()
 	{
 	 
 		GetComponent<GUITexture> ().texture = fora;

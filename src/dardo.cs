@@ -26,8 +26,9 @@ public class dardo : MonoBehaviour
         
         contadorDeTempo -= Time.deltaTime;
         
-        // The lifetime timer only restarts; the dart is destroyed only on hitting an enemy.
+        // The dart is gone when the timer runs out, as Movbullet does with bullets.
         if(contadorDeTempo <= 0){
+            Destroy(gameObject);
             contadorDeTempo = tempoDeDestruir;
             
         }   

@@ -20,7 +20,7 @@ public class exit : MonoBehaviour {
 	}
 
 
-	void OmMouseUp(){
+	void OnMouseUp(){
 
 		
 		GetComponent<SpriteRenderer>().sprite = fora;

@@ -23,8 +23,9 @@ public class fleha : MonoBehaviour
         
         contadorDeTempo -= Time.deltaTime;
         
-        // The timer only restarts; this script never destroys the arrow.
+        // The arrow is gone when the timer runs out, as Movbullet does with bullets.
         if(contadorDeTempo <= 0){
+            Destroy(gameObject);
             contadorDeTempo = tempoDeDestruir;
             
         }

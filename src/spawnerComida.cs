@@ -17,9 +17,10 @@ public class spawnerComida : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
+		player = GameObject.Find("Player");
 
 		//SetandoPosicao Dependendo da Posicao Direita 
-		if(GetComponent<Player>().direita){
+		if(player.GetComponent<Player>().direita){
 
 			player = GameObject.Find("Player");
 
@@ -32,7 +33,7 @@ public class spawnerComida : MonoBehaviour {
 		}
 
 		//Posicao esquerda
-		if(GetComponent<Player>().esquerda){
+		if(player.GetComponent<Player>().esquerda){
 			
 			player = GameObject.Find("Player");
 			
