@@ -28,7 +28,6 @@ public static class Program
 		// The level is the scene that play loaded.
 		Scenes.Level();
 		SceneManager.LoadScene(1);
-		tocando.Clear();
 		for (var quadro = 1; quadro <= 1500 && SceneManager.GetActiveScene().buildIndex != 3; quadro++)
 		{
 			switch (quadro)
