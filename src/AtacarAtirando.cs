@@ -118,6 +118,7 @@ public class AtacarAtirando : MonoBehaviour {
 		// Relies on the "Player" tag; other colliders are ignored.
 		if (colisor.gameObject.tag == "Player") {
 			ativarArma = true;
+			desativarArma = false;
 			pegarArma();
 			Enemy.GetComponent<movInimigo>().andando=false;
 			

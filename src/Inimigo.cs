@@ -27,9 +27,10 @@ public class Inimigo : MonoBehaviour {
 	}
 	void barraVida(){
 		
-		// Only upper overflow is clamped; health can go below 0, giving a negative bar scale.
+		// Health is kept within 0 and maxVidaInimigo, so the bar's scale never turns negative.
 		if (qntVidaInimgo <= 0) {
 			
+			qntVidaInimgo = 0;
 			EnemyDied = true;
 			
 		}

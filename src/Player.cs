@@ -27,6 +27,8 @@ public class Player : MonoBehaviour
     public float delayPulo;
     public float velCorrendo;
     public float velAndando;
+    float velCorrendoInicial;
+    float velAndandoInicial;
 	public float maxX;
 	public float minX;
 	public bool vivo;
@@ -55,6 +57,8 @@ public class Player : MonoBehaviour
         andando = false;
         pulando = false;
 		Pular = 0;
+        velCorrendoInicial = velCorrendo;
+        velAndandoInicial = velAndando;
     }
 
     // Update is called once per frame
@@ -147,11 +151,10 @@ public class Player : MonoBehaviour
                     andando = false;
                     correndo = false;
                     // Zeroing the run speed during delayPulo stops horizontal motion before
-                    // takeoff; afterwards it is restored to a fixed 1.2, not to the Inspector
-                    // value.
+                    // takeoff; afterwards it is restored to the Inspector value.
                     velCorrendo = 0;
                     yield return new WaitForSeconds(delayPulo);
-                    velCorrendo = 1.2f;
+                    velCorrendo = velCorrendoInicial;
 					
 					if(Pular == 0){
 						rD.AddForce(new Vector2(0, forcaPulo));
@@ -165,11 +168,10 @@ public class Player : MonoBehaviour
                     parado = false;
                     andando = false;
                     correndo = false;
-                    // Same windup for walking; the speed afterwards is always 0.8 whatever was set
-                    // in the Inspector.
+                    // Same windup for walking.
                     velAndando = 0;
                     yield return new WaitForSeconds(delayPulo);
-                    velAndando = 0.8f;
+                    velAndando = velAndandoInicial;
 					
 					if(Pular == 0){
 						rD.AddForce(new Vector2(0, forcaPulo));
@@ -213,7 +215,7 @@ public class Player : MonoBehaviour
                     correndo = false;
                     velCorrendo = 0;
                     yield return new WaitForSeconds(delayPulo);
-                    velCorrendo = 1.2f;
+                    velCorrendo = velCorrendoInicial;
 					
 					if(Pular == 0){
 						rD.AddForce(new Vector2(0, forcaPulo));
@@ -229,7 +231,7 @@ public class Player : MonoBehaviour
                     correndo = false;
                     velAndando = 0;
                     yield return new WaitForSeconds(delayPulo);
-                    velAndando = 0.8f;
+                    velAndando = velAndandoInicial;
 					
 					if(Pular == 0){
 						rD.AddForce(new Vector2(0, forcaPulo));

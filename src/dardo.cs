@@ -37,8 +37,7 @@ public class dardo : MonoBehaviour
     private void OnTriggerEnter2D(Collider2D colisor){
     
         if(colisor.gameObject.tag == "inimigo"){   
-            // Damage goes to the assigned corpoEnemy, not to the object that was hit.
-            corpoEnemy.GetComponent<Inimigo>().qntVidaInimgo -= 0.1f;
+            colisor.gameObject.GetComponent<Inimigo>().qntVidaInimgo -= 0.1f;
             Destroy(gameObject);
         }   
     }

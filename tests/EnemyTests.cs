@@ -43,6 +43,15 @@ public class EnemyTests
 		Assert.True(Get<movInimigo>("inimigo").andando);
 		Rodar(2);
 		Assert.Empty(Copias("bulletE"));
+
+		// Back in sight while the weapon is put away: it is drawn again and fires.
+		Tocar(campo, Obj("Player"));
+		Rodar(0.125f);
+		campo.SendMessage("OnTriggerExit2D", Obj("Player").GetComponent<Collider2D>());
+		Rodar(0.125f);
+		Tocar(campo, Obj("Player"));
+		Rodar(1.5f);
+		Assert.NotEmpty(Copias("bulletE"));
 	}
 
 	[Fact]
@@ -84,9 +93,13 @@ public class EnemyTests
 		Assert.DoesNotContain(flecha, Host.Objects);
 
 		var dardo = Obj("dardo");
+		var outro = Copiar("corpoInimigo", 9);
+		Rodar(0.125f);
+		Tocar(Copiar("dardo", 9), outro);
 		Tocar(dardo, corpo);
 		Rodar(0.125f);
 		Assert.Equal(0.8f, corpo.GetComponent<Inimigo>().qntVidaInimgo, 3);
+		Assert.Equal(0.9f, outro.GetComponent<Inimigo>().qntVidaInimgo, 3);
 		Assert.DoesNotContain(dardo, Host.Objects);
 
 		for (var i = 0; i < 8; i++)

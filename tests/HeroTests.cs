@@ -51,6 +51,14 @@ public class HeroTests
 		Host.Press(KeyCode.Space);
 		Rodar(0.5f);
 		Assert.Equal(600, Get<Rigidbody2D>("Player").velocity.y);
+
+		// A jump while walking holds the walk for delayPulo, then it goes on at velAndando.
+		Host.Press(KeyCode.D);
+		Host.Press(KeyCode.Space);
+		Rodar(0.5f);
+		var x = heroi.position.x;
+		Rodar(1);
+		Assert.Equal(x + 2, heroi.position.x, 3);
 	}
 
 	[Fact]
