@@ -112,17 +112,13 @@ public class Armas : MonoBehaviour
         
             imgA.SetActive(true);
             img.SetActive(false);
-			
-			float x = -1f;
-			float x1 = 1f;
-			float z = 1f;
        
 			// Only key-down flips the bow, so facing changes on press, not while held.
 			if(Input.GetKeyDown(KeyCode.A)){
-				imgA.transform.localScale = new Vector3(x, z, transform.localScale.z);
+				imgA.transform.localScale = new Vector3(-1, 1, transform.localScale.z);
 			}
 			if(Input.GetKeyDown(KeyCode.D)){
-				imgA.transform.localScale = new Vector3(x1, z, transform.localScale.z);
+				imgA.transform.localScale = new Vector3(1, 1, transform.localScale.z);
 			}
           
             animeA.SetBool("atirando", atirando);

@@ -41,11 +41,7 @@ public class Inimigo : MonoBehaviour {
 		}
 		
 		
-		float x = qntVidaInimgo;
-		
-		float y = 0.3f;
-		
-		bInimigo.localScale = new Vector3 (x, y, transform.localScale.z);
+		bInimigo.localScale = new Vector3 (qntVidaInimgo, 0.3f, transform.localScale.z);
 		
 		
 		

@@ -291,17 +291,13 @@ public class Player : MonoBehaviour
     void animacoes(){
 		if(atack == false){
 			
-			float x = -1f;
-			float x1 = 1f;
-			float z = 1f;
-			
 			if(esquerda == true){
 				// Flips the sprite by negative x scale: -1 faces left, 1 faces right.
-				img.transform.localScale = new Vector3(x, z, transform.localScale.z);
+				img.transform.localScale = new Vector3(-1, 1, transform.localScale.z);
 			
 			}
 			if(direita == true){
-				img.transform.localScale = new Vector3(x1, z, transform.localScale.z);
+				img.transform.localScale = new Vector3(1, 1, transform.localScale.z);
 			}
 			
 			if(pulando == true){

@@ -91,11 +91,10 @@ public class movInimigo : MonoBehaviour {
 		
 		// Speed's sign is the direction; it flips at each end of the patrol range.
 		velInimigo = speed;
-		float y = velInimigo * Time.deltaTime;
 
 		
 		
-		transform.Translate (Vector2.right * y);
+		transform.Translate (Vector2.right * velInimigo * Time.deltaTime);
 		
 		
 		// The flip happens after the move, so the enemy can overshoot by one step. If it is still
