@@ -37,17 +37,17 @@ public class barraDeRolagem : MonoBehaviour {
 
 
 		// The step depends on frame time, not on how much was scrolled.
-		float boneco = Vely * Time.deltaTime ;
+		float deslocamento = Vely * Time.deltaTime ;
 
 		if (Input.GetAxis("scroll") > 0) {
 				
-			transform.Translate(Vector3.up * boneco);
+			transform.Translate(Vector3.up * deslocamento);
 				
 		} 
 
 		if (Input.GetAxis("scroll") < 0) {
 				
-			transform.Translate(Vector3.down * boneco); 
+			transform.Translate(Vector3.down * deslocamento); 
 			
 		} 
 	}
